@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class clicksPlay : MonoBehaviour
+{
+	public static bool gamePause;
+}
