@@ -22,10 +22,10 @@ public class AudioScript : MonoBehaviour
 	 void Awake ()
 	{
 		_sources = new AudioSource[songs.Length];
-		for (int num = 0; num < songs.Length; num++)
+		for (int i = 0; i < songs.Length; i++)
 		{
-			_sources[num] = gameObject.AddComponent<AudioSource>();
-			_sources[num].clip = songs[num]; 
+			_sources[i] = gameObject.AddComponent<AudioSource>();
+			_sources[i].clip = songs[i]; 
 		}
 	}
 	void Start ()
